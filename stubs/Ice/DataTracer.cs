@@ -3,10 +3,10 @@ namespace Ice.Diagnostics
 {
     public static class DataTracer
     {
-        /// <summary>Traces the service calls.</summary>
+        /// <summary>The tracing switch; the proxies trace nothing without it.</summary>
         public static bool TraceVerbose { get; set; }
 
-        /// <summary>With TraceVerbose, traces the data that the calls return too.</summary>
+        /// <summary>With TraceVerbose, the proxies trace the data that their calls return.</summary>
         public static bool ReturnDataVerbose { get; set; }
     }
 }
